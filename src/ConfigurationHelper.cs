@@ -89,7 +89,7 @@ namespace Ping.EntityFramework.Common
         /// settings rewrites it once per setting. Only entries already present in the file are
         /// updated, and a key with no matching element is left out without any error.
         /// </summary>
-        private static void SetConfig()
+        public static void SetConfig()
         {
             appConfig.SetAppConfig(Substitute.LoginUserName, SystemInfo.UserName, Substitute.BaseConfigKey, Substitute.BaseConfigValue);
 
