@@ -17,7 +17,7 @@ namespace Ping.EntityFramework.Common
         /// <summary>
         /// 配置文件不存在的提示
         /// </summary>
-        public const string NotExistConfig = "配置文件Setting.xml不存在";
+        public const string NotExistConfig = "配置文件" + ConfigFile + "不存在";
         /// <summary>
         /// 配置项的节点名称
         /// </summary>

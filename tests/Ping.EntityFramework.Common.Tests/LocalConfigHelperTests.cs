@@ -1,11 +1,17 @@
 using System.IO;
-using System.Linq;
 using Xunit;
 
 namespace Ping.EntityFramework.Common.Tests
 {
     public class LocalConfigHelperTests
     {
+        static string CopyShipped()
+        {
+            string file = Path.GetTempFileName();
+            File.Copy(LocalConfigHelper.ConfigFilePath, file, true);
+            return file;
+        }
+
         [Fact]
         public void ReadsEntriesAndOptions()
         {
@@ -32,8 +38,7 @@ namespace Ping.EntityFramework.Common.Tests
         [Fact]
         public void SaveConfig_EncryptsAndGetConfigReadsBack()
         {
-            string file = Path.GetTempFileName();
-            File.Copy(LocalConfigHelper.ConfigFilePath, file, true);
+            string file = CopyShipped();
             SystemInfo.Password = "secret";
             SystemInfo.EncryptDbConnection = true;
             SystemInfo.DbConectionString = "Data Source=other.db";
@@ -54,8 +59,7 @@ namespace Ping.EntityFramework.Common.Tests
         [Fact]
         public void SaveConfig_OneKey()
         {
-            string file = Path.GetTempFileName();
-            File.Copy(LocalConfigHelper.ConfigFilePath, file, true);
+            string file = CopyShipped();
             LocalConfigHelper.SaveConfig(file, "PageSize", "25");
             Assert.Equal("25", LocalConfigHelper.GetValue(file, "PageSize"));
         }
