@@ -181,7 +181,7 @@ namespace Ping.EntityFramework.Common
             xmlDocument.Load(fileName);
             SystemInfo.UserName = Exists(xmlDocument, "UserName") ? GetValue(xmlDocument, "UserName") : SystemInfo.UserName;
             SystemInfo.Password = Exists(xmlDocument, "Password") ? GetValue(xmlDocument, "Password") : SystemInfo.Password;
-            if (!SystemInfo.Password.IsNullOrEmpty())
+            if (Exists(xmlDocument, "Password"))
             {
                 SystemInfo.Password = CryptoUtil.DESDecrypt(SystemInfo.Password, "<DES_KEY>", null);
             }
@@ -255,7 +255,7 @@ namespace Ping.EntityFramework.Common
             SystemInfo.FtpUri = Exists(xmlDocument, "FtpUri") ? GetValue(xmlDocument, "FtpUri") : SystemInfo.FtpUri;
             SystemInfo.FtpUserName = Exists(xmlDocument, "FtpUserName") ? GetValue(xmlDocument, "FtpUserName") : SystemInfo.FtpUserName;
             SystemInfo.FtpPassword = Exists(xmlDocument, "FtpPassword") ? GetValue(xmlDocument, "FtpPassword") : SystemInfo.FtpPassword;
-            if (!SystemInfo.FtpPassword.IsNullOrEmpty())
+            if (Exists(xmlDocument, "FtpPassword"))
             {
                 SystemInfo.FtpPassword = CryptoUtil.DESDecrypt(SystemInfo.FtpPassword, "<DES_KEY>", null);
             }
