@@ -188,9 +188,8 @@ namespace Ping.EntityFramework.Common
             // file.
             config.Save(ConfigurationSaveMode.Modified);
             // Without this refresh, ConfigurationManager.AppSettings keeps returning cached
-            // values. The section refreshed is sectionName, while the write above always targets
-            // appSettings.
-            ConfigurationManager.RefreshSection(sectionName);
+            // values. The section refreshed is appSettings, the one the write above targets.
+            ConfigurationManager.RefreshSection("appSettings");
         }
     }
 }
