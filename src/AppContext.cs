@@ -166,10 +166,10 @@ namespace Ping.EntityFramework.Common
         public static void SetAppParameter(string paramName, string value, string sectionName = "appSettings")
         {
             bool hasMatched = false;
-            foreach (var appKey in ConfigurationManager.AppSettings)
+            foreach (string appKey in ConfigurationManager.AppSettings)
             {
                 // Existing keys are compared case-insensitively by upper-casing both sides.
-                if (((string)appKey).ToUpper() == paramName.ToUpper())
+                if (appKey.ToUpper() == paramName.ToUpper())
                 {
                     hasMatched = true;
                     break;
