@@ -76,11 +76,9 @@ namespace Ping.EntityFramework.Common
         /// <returns>返回值数组</returns>
         public static string[] GetOptions(string key)
         {
-            var value = string.Empty;
             var xmlDocument = new XmlDocument();
             xmlDocument.Load(ConfigFilePath);
-            value = GetOptionValue(xmlDocument, SelectPath, key);
-            return value.Split(',');
+            return GetOptionValue(xmlDocument, SelectPath, key).Split(',');
         }
         /// <summary>
         /// 获取value属性值
